@@ -1,0 +1,27 @@
+using UnityEngine;
+
+/// <summary>
+/// Monster master data; Exp is the experience granted.
+/// </summary>
+public class MasterMonster : MasterBase
+{
+
+
+    //怪物ID
+    public string ID { get; protected set; }
+
+    //怪物名称
+    public string Name { get; protected set; }
+
+    //怪物Tip
+    public string Desc { get; protected set; }
+
+    //给予经验值
+    public int Exp { get; protected set; }
+
+    //怪物图片名
+    public string Icon { get; protected set; }
+
+    //twitter内容
+    public string TwitterText { get; protected set; }
+}
