@@ -1,0 +1,6 @@
+/// <summary>
+/// Base of the master data types.
+/// </summary>
+public class MasterBase
+{
+}
