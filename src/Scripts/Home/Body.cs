@@ -35,7 +35,7 @@ namespace Scripts.Home
 		
 		/// <summary>
 		/// Snaps both points to whole pixels, then rotates the GUI matrix around pointA by the
-		/// line's angle; the matrix and GUI color are restored before returning.
+		/// line's angle and draws lineTex along it; the matrix and GUI color are restored before returning.
 		/// </summary>
 		public void DrawLine(Vector2 pointA, Vector2 pointB, Color color, float width)
 		{
@@ -58,6 +58,7 @@ namespace Scripts.Home
 			// Angle in degrees from A to B, for example (0,0) to (10,10) gives 45.
 			float angle = Mathf.Atan2 (pointB.y - pointA.y, pointB.x - pointA.x) * 180 / 3.14159f;
 			GUIUtility.RotateAroundPivot (angle, pointA);
+			GUI.DrawTexture(new Rect(pointA.x, pointA.y, (pointB - pointA).magnitude, width), lineTex);
 			GUI.matrix = matrixBackup;
 			GUI.color = savedColor;
 		}

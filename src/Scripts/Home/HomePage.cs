@@ -33,7 +33,7 @@ namespace Scripts.Home
 
         public void InitPrefab()
         {
-
+            ChangeSoundImg();
         }
 
         private void soundBtnOnClick()
@@ -67,12 +67,11 @@ namespace Scripts.Home
                         {
                             
                             StartCoroutine(ScreenShot());
+                            RefManager.battleManager.AddSpeedUp(30);
                         }, () =>
                         {
 
                         }, "OK", "Cancle");
-                // Runs as soon as the dialog opens, whether the player then picks OK or Cancel.
-                RefManager.battleManager.AddSpeedUp(30);
             }
 
         }

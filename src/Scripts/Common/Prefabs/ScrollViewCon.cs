@@ -10,6 +10,7 @@ namespace Scripts.Common.Prefabs
     /// Wraps a ScrollRect whose content is a GridLayoutGroup. It lays out child objects and raises
     /// a paging callback once the scroll position crosses breakPoint.
     /// </summary>
+    [RequireComponent(typeof(ScrollRect))]
     public class ScrollViewCon : MonoBehaviour
     {
         /// <summary>
