@@ -53,9 +53,13 @@ namespace UnityEngine
             return original;
         }
 
-        public static void Destroy(GameObject obj)
+        public static void Destroy(Object obj)
         {
-            obj.Remove();
+            if (obj is GameObject gameObject)
+            {
+                gameObject.Remove();
+            }
+            obj.destroyed = true;
         }
 
         public static void DestroyImmediate(GameObject obj)

@@ -20,15 +20,18 @@ public class ScrollViewConTests
         // Content 100 wide, three cells of 20: (100 - 60) / 4.
         Assert.Equal(new Vector2(10, 10), scroll.scrollContent.spacing);
         Assert.All(items, item => Assert.Same(scroll.scrollContent.transform, item.transform.parent));
+        Assert.False(scroll.scrollBarVer.gameObject.activeSelf);
+        Assert.False(scroll.scrollBarHor.gameObject.activeSelf);
 
         var pages = new List<int>();
         scroll.InitPage(pages.Add);
         scroll.loadedCount = 3;
         Engine.RunFrames();
         ScrollRect scrollRect = scroll.GetComponent<ScrollRect>();
-        scrollRect.onValueChanged.Invoke(new Vector2(0, 0.7f));
+        // Near the top (1) nothing loads; near the bottom (0) the next page does.
+        scrollRect.onValueChanged.Invoke(new Vector2(0, 0.9f));
         Assert.Empty(pages);
-        scrollRect.onValueChanged.Invoke(new Vector2(0, 0.8f));
+        scrollRect.onValueChanged.Invoke(new Vector2(0, 0.1f));
         Assert.Equal(new[] { 3 }, pages);
 
         scroll.ClearObject();

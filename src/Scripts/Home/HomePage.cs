@@ -96,6 +96,7 @@ namespace Scripts.Home
             {
 
             }, screenShot.EncodeToPNG());
+            Destroy(screenShot);
         }
 
 

@@ -22,7 +22,8 @@ namespace Scripts.Common.Prefabs
         public Image scrollBarImg;
         public GridLayoutGroup scrollContent;
         /// <summary>
-        /// Normalized scroll position, from 0 to 1, at or above which the paging callback fires.
+        /// How far through the list, from 0 to 1, the scroll must reach for the paging callback to
+        /// fire. The vertical position runs from 1 at the top to 0 at the bottom.
         /// </summary>
         public float breakPoint = 0.8f;
         private List<GameObject> loadedObjects = new List<GameObject>();
@@ -102,8 +103,8 @@ namespace Scripts.Common.Prefabs
 
         public void HideBar(bool isHide=false)
         {
-            scrollBarVer.gameObject.SetActive(isHide);
-            scrollBarHor.gameObject.SetActive(isHide);
+            scrollBarVer.gameObject.SetActive(!isHide);
+            scrollBarHor.gameObject.SetActive(!isHide);
         }
 
         private void Awake()
@@ -125,7 +126,7 @@ namespace Scripts.Common.Prefabs
                 // This fires on every value change while the position stays at or past breakPoint,
                 // so the callback may run repeatedly and should guard against loading the same
                 // page twice.
-                if (vec.y >= breakPoint&&pageBPCallback!=null)
+                if (1 - vec.y >= breakPoint&&pageBPCallback!=null)
                 {
                     pageBPCallback(loadedCount);
                 }
