@@ -129,29 +129,29 @@ public class TwitterAPI : MonoBehaviour
     /// Holds the verifier from the authorization redirect; it is kept between calls, so an older
     /// value can be reused.
     /// </summary>
-    string scertKey = string.Empty;
+    string verifier = string.Empty;
     public void AuthorizationSuccess(string str)
     {
         if (!string.IsNullOrEmpty(str))
         {
             // Expects exactly "a=b&key=value"; the verifier is the value of the second pair, and
-            // any other shape leaves scertKey unchanged.
-            string[] arr1 = str.Split("&"[0]);
-            if (arr1 != null && arr1.Length == 2)
+            // any other shape leaves verifier unchanged.
+            string[] pairs = str.Split('&');
+            if (pairs != null && pairs.Length == 2)
             {
-                string[] arr2 = arr1[1].Split("="[0]);
-                if (arr2 != null && arr2.Length == 2)
+                string[] pair = pairs[1].Split('=');
+                if (pair != null && pair.Length == 2)
                 {
-                    scertKey = arr2[1];
+                    verifier = pair[1];
                 }
             }
         }
-        if (!string.IsNullOrEmpty(scertKey))
+        if (!string.IsNullOrEmpty(verifier))
         {
             StartCoroutine(Twitter.API.GetAccessToken(CONSUMER_KEY,
                 CONSUMER_SECRET,
                 m_RequestTokenResponse.Token,
-                scertKey,
+                verifier,
                 OnAccessTokenCallback));
         }
 
@@ -163,11 +163,11 @@ public class TwitterAPI : MonoBehaviour
     /// </summary>
     public void AuthorizationSuccessPC(string str)
     {
-        scertKey = str;
+        verifier = str;
         StartCoroutine(Twitter.API.GetAccessToken(CONSUMER_KEY,
                 CONSUMER_SECRET,
                 m_RequestTokenResponse.Token,
-                scertKey,
+                verifier,
                 OnAccessTokenCallback));
 
     }
