@@ -40,9 +40,9 @@ namespace Scripts.Home
         {
             // A new popup instance is loaded on each click; InitData copies the current player
             // settings into it before it is shown.
-            SettingPopupContent preHandle = RefManager.resourceManager.LoadPrefab<SettingPopupContent>("PopupContents/SettingPopupContent");
-            preHandle.InitData();
-            RefManager.pageManager.PushPopupPage(preHandle.gameObject);
+            SettingPopupContent settingPopup = RefManager.resourceManager.LoadPrefab<SettingPopupContent>("PopupContents/SettingPopupContent");
+            settingPopup.InitData();
+            RefManager.pageManager.PushPopupPage(settingPopup.gameObject);
         }
         private void ChangeSoundImg()
         {
@@ -92,7 +92,7 @@ namespace Scripts.Home
 
             // The preset text gets deadCount + 1 formatted into its {0} slot, for example 2 for
             // deadCount 1.
-            TwitterAPI.Instance.PostTwitter(string.Format(RefManager.lanManager.Text(LanguageJP.Home_Twitter_DefStr_Txt), (RefManager.player.deadCount + 1).ToString()), (sucFai) =>
+            TwitterAPI.Instance.PostTwitter(string.Format(RefManager.lanManager.Text(LanguageJP.Home_Twitter_DefStr_Txt), (RefManager.player.deadCount + 1).ToString()), (success) =>
             {
 
             }, screenShot.EncodeToPNG());
