@@ -66,9 +66,8 @@ namespace Scripts.Home.PopContent
             // label texts are not applied.
             this.cancleBtn.gameObject.SetActive(true);
 
-            RectTransform r1 = okBtn.GetComponent<RectTransform>();
-            r1.anchoredPosition3D = new Vector3(-314, r1.anchoredPosition3D.y);
-            RectTransform r2 = okBtn.GetComponent<RectTransform>();
+            RectTransform okRect = okBtn.GetComponent<RectTransform>();
+            okRect.anchoredPosition3D = new Vector3(-314, okRect.anchoredPosition3D.y);
 
 
         }
@@ -105,9 +104,9 @@ namespace Scripts.Home.PopContent
             _cancleButtonCallback = null;
 
             this.cancleBtn.gameObject.SetActive(false);
-            RectTransform r1 = okBtn.GetComponent<RectTransform>();
+            RectTransform okRect = okBtn.GetComponent<RectTransform>();
             // With cancel hidden, OK moves to x -107.
-            r1.anchoredPosition3D = new Vector3(-107, r1.anchoredPosition3D.y);
+            okRect.anchoredPosition3D = new Vector3(-107, okRect.anchoredPosition3D.y);
         }
 
         void Start()

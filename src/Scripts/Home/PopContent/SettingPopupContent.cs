@@ -87,11 +87,11 @@ namespace Scripts.Home.PopContent
         }
 
         /// <summary>
-        /// isOn true shows the "no" sprites and the OFF label; false shows "yes" and ON.
+        /// isOff true shows the "no" sprites and the OFF label; false shows "yes" and ON.
         /// </summary>
-        private void ONOFFBtnInit(Button btn, bool isOn)
+        private void ONOFFBtnInit(Button btn, bool isOff)
         {
-            if (isOn)
+            if (isOff)
             {
                 btn.image.sprite = RefManager.resourceManager.LoadLocalSprite("Home/button_no");
                 SpriteState ss = new SpriteState();
